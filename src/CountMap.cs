@@ -49,7 +49,7 @@ namespace ImageClock
                 }
 
                 // 中央値を求める。
-                int halfSum = sum / 2;
+                int halfSum = ( sum + 1 ) / 2;
 
                 // キーをソートする。
                 List<int> keys = new List<int>( this.Keys );
@@ -70,8 +70,8 @@ namespace ImageClock
 
                 // ありえない。
                 System.Diagnostics.Debug.Assert( false );
-                // Only reached when the map is empty, because halfSum of 0 is otherwise met by the
-                // first key.
+                // Only reached when the map is empty, because otherwise the running count reaches
+                // halfSum by the last key.
                 return 0;
             }
         }
