@@ -38,12 +38,15 @@ namespace ImageClock
 
                 // 変形後の矩形領域を指定して、描画する。
                 g.Transform = m;
+                // The graphics keeps its own copy of the matrix.
+                m.Dispose();
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.DrawImage( stringBitmap, srcRectangle, srcRectangle, GraphicsUnit.Pixel );
             }
             finally
             {
                 g.Transform = originalMatrix;
+                originalMatrix.Dispose();
             }
         }
     }
