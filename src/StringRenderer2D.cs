@@ -23,13 +23,13 @@ namespace ImageClock
                 // 変形行列を作る。
                 Matrix m = new Matrix(
                     // 横幅変換
-                    (float)( DestStringAreaVertices[3].X - DestStringAreaVertices[0].X ) / (float)( SrcStringAreaSize.Width ),
+                    (float)( DestStringAreaVertices[3].X - DestStringAreaVertices[0].X ) / SrcStringAreaSize.Width,
                     // 縦回転
-                    (float)( DestStringAreaVertices[3].Y - DestStringAreaVertices[0].Y ) / (float)( SrcStringAreaSize.Width ),
+                    (float)( DestStringAreaVertices[3].Y - DestStringAreaVertices[0].Y ) / SrcStringAreaSize.Width,
                     // 横回転
-                    (float)( DestStringAreaVertices[1].X - DestStringAreaVertices[0].X ) / (float)( SrcStringAreaSize.Height ),
+                    (float)( DestStringAreaVertices[1].X - DestStringAreaVertices[0].X ) / SrcStringAreaSize.Height,
                     // 縦幅変換
-                    (float)( DestStringAreaVertices[1].Y - DestStringAreaVertices[0].Y ) / (float)( SrcStringAreaSize.Height ),
+                    (float)( DestStringAreaVertices[1].Y - DestStringAreaVertices[0].Y ) / SrcStringAreaSize.Height,
                     DestStringAreaVertices[0].X,
                     DestStringAreaVertices[0].Y );
 
