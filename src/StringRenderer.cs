@@ -34,12 +34,14 @@ namespace ImageClock
         public void Render( string s, Image image )
         {
             // 入力文字列の表現に必要な領域を備えた一時的な透明ビットマップを用意します。
+            // Both SrcStringAreaSize dimensions must be positive, because the bitmap
+            // constructor rejects zero sizes.
             using ( Bitmap stringBitmap = new Bitmap( SrcStringAreaSize.Width, SrcStringAreaSize.Height ) )
             {
-                // 一時的なビットマップ上に描画するためのGraphicsポインタを取得します。
-                stringBitmap.SetResolution( 72, 72 );
                 // The text bitmap has its resolution set to 72 dpi, so a font size given in points
                 // maps one-to-one to pixels.
+                stringBitmap.SetResolution( 72, 72 );
+                // 一時的なビットマップ上に描画するためのGraphicsポインタを取得します。
                 using ( Graphics g = Graphics.FromImage( stringBitmap ) )
                 using ( Brush brush = new SolidBrush( StringColor ) )
                 {
@@ -56,8 +58,6 @@ namespace ImageClock
                 // 画像に描画するためのGraphicsポインタを取得します。
                 using ( Graphics g = Graphics.FromImage( image ) )
                 {
-                    // Both SrcStringAreaSize dimensions must be positive, because the bitmap
-                    // constructor rejects zero sizes.
                     DrawStringImage( g, stringBitmap );
                 }
             }
