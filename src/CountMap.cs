@@ -55,14 +55,14 @@ namespace ImageClock
                 List<int> keys = new List<int>( this.Keys );
                 keys.Sort();
 
-                int sum2 = 0;
+                int runningSum = 0;
                 foreach ( int key in keys )
                 {
-                    sum2 += this[key].m_value;
+                    runningSum += this[key].m_value;
 
                     // Returns the smallest key whose running count reaches half the total. For
                     // counts {3:1, 5:2, 9:1}, halfSum is 2 and key 5 is returned.
-                    if ( halfSum <= sum2 )
+                    if ( halfSum <= runningSum )
                     {
                         return key;
                     }
